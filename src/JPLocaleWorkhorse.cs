@@ -2,7 +2,6 @@ using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Welririx.Core.Business;
-using Welririx.Core.UI;
 using Welririx.Property;
 using Welririx.UI.Web.Controls;
 

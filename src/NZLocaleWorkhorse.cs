@@ -5,26 +5,10 @@ namespace Welririx.Core.Localization
 {
     using System;
 
-    using Welririx.Common;
     using Welririx.Core.Business;
-    using Welririx.Core.Condition;
-    using Welririx.Core.Finance;
-    using Welririx.Core.Permits;
-    using Welririx.Core.Utilities;
-    using Welririx.FeatureAccess;
-    using Welririx.LeanEntity;
-    using Welririx.License;
-    using Welririx.Person;
-    using Welririx.Permits;
     using Welririx.Property;
-    using Welririx.Security;
     using Welririx.UI.Web.Controls;
     using System.Web.UI.WebControls;
-    using Welririx.Core.UI.Web.PersistentObject;
-    using Welririx.Kiwi.Setup.Localization;
-    using Welririx.UI.Web.Controls.Validation;
-    using Welririx.UI.Web.UserControls;
-    using Welririx.Core.Utilities.ConfigurationProfile;
 
     /// <summary>
     /// Supplies the New Zealand address grid layouts, page names and relationship row data behind
