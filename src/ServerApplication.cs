@@ -35,7 +35,7 @@ public static class ServerApplication
             {
                 return;
             }
-            value = (args != null && args.Length > 0) ? string.Format(CultureInfo.CurrentCulture, text, args) : text;
+            value = args.Length > 0 ? string.Format(CultureInfo.CurrentCulture, text, args) : text;
         }
     }
 }

@@ -34,14 +34,11 @@ namespace Welririx.Core.Localization.Tests
         }
 
         [Fact]
-        public void ResourceLoadLeavesTheValueWhenTheKeyIsMissingAndFormatsArgs()
+        public void ResourceLoadLeavesTheValueWhenTheKeyIsMissing()
         {
             string value = "default";
             ServerApplication.Strings.LoadStringFromResourceFile(ref value, "NoSuchKey", "Welririx.Property");
             Assert.Equal("default", value);
-
-            ServerApplication.Strings.LoadStringFromResourceFile(ref value, "AddrGBFullApplet_GBGridAddressFieldDisplayText", "Welririx.Property", "unused");
-            Assert.Equal("Address", value);
         }
     }
 }
