@@ -746,7 +746,7 @@ namespace Welririx.Core.Localization
             // position 19 is gcRelationship and holds DestinationRelationship.Code. If an entry is
             // added, removed or moved here, the same change has to be made there and in
             // GetRelationshipSourceColumnData.
-            return new object[] { relationship.AddressRelationshipKey, false, destination.AddressKey, destination.HouseNumberSortAs, destination.Type, destination.AddressStatus.Code, destination.Flat, destination.HouseNumber, destination.StreetName, destination.StreetType.Code, 
+            return new object[] { relationship.AddressRelationshipKey, true, destination.AddressKey, destination.HouseNumberSortAs, destination.Type, destination.AddressStatus.Code, destination.Flat, destination.HouseNumber, destination.StreetName, destination.StreetType.Code, 
                 destination.Suburb, destination.State, destination.PostalCode, destination.Street2Name, destination.Street2Type.Code, destination.Street3Name, destination.Street3Type.Code, destination.Version, destination.IsCurrent, relationship.DestinationRelationship.Code, 
                 relationship.EffectiveDate, relationship.ExpireDate, relationship.Comments };
         }
@@ -758,8 +758,7 @@ namespace Welririx.Core.Localization
             // not an IAUAddress turns into null through "as" and throws on the first member read.
             // A null lookup object whose Code is read throws in the same way.
             IAUAddress source = relationship.Source as IAUAddress;
-            // Position 1, under gcIsSource, is the literal false, just as it is in the destination
-            // array.
+            // Position 1, under gcIsSource, is false here and true in the destination array.
             return new object[] { relationship.AddressRelationshipKey, false, source.AddressKey, source.HouseNumberSortAs, source.Type, source.AddressStatus.Code, source.Flat, source.HouseNumber, source.StreetName, source.StreetType.Code, 
                 source.Suburb, source.State, source.PostalCode, source.Street2Name, source.Street2Type.Code, source.Street3Name, source.Street3Type.Code, source.Version, source.IsCurrent, relationship.SourceRelationship.Code, 
                 relationship.EffectiveDate, relationship.ExpireDate, relationship.Comments };

@@ -1113,7 +1113,7 @@ namespace Welririx.Core.Localization
             // relationship code from DestinationRelationship.
             object[] relColInstData = {
                                       relationship.AddressRelationshipKey,
-                                      false,
+                                      true,
                                       address.AddressKey,
                                       address.StreetNoSortAs,
                                       address.Type,

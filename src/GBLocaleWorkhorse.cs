@@ -887,7 +887,7 @@ string strMoniker, string strBusObj, string strZoom, string strZoomCol)
             Welririx.Property.IGBAddress address = relationship.Destination as Welririx.Property.IGBAddress;
             return new object[] {
                     relationship.AddressRelationshipKey,
-                    false,
+                    true,
                     address.AddressKey,
                     address.HouseNoSortAs,
                     address.Type,

@@ -574,7 +574,7 @@ namespace Welririx.Core.Localization
 			// relationship code, the effective date, the expiry date and the comments.
 			return new object[]{
 				relationship.AddressRelationshipKey,
-                false,
+                true,
                 address.AddressKey,
 				address.AddressStatus.Code,
 				address.PostalCode,

@@ -867,7 +867,7 @@ namespace Welririx.Core.Localization
           // comes from DestinationRelationship.
           object[] s= {
                                 relationship.AddressRelationshipKey,
-                                false,
+                                true,
                                 dest.AddressKey,
                                 dest.HouseNumberSortAs,
                                 dest.Type,

@@ -60,8 +60,8 @@ namespace Welririx.Core.Localization.Tests
 
         /// <summary>
         /// Each value of a source or destination row stands under its column ID: the address
-        /// columns hold what the full block-intersection layout binds for that ID, and the
-        /// relationship code comes from the row's own side.
+        /// columns hold what the full block-intersection layout binds for that ID, the relationship
+        /// code comes from the row's own side, and gcIsSource is true in the destination row only.
         /// </summary>
         [Theory]
         [InlineData("AUAddress")]
@@ -99,7 +99,7 @@ namespace Welririx.Core.Localization.Tests
                     switch (ids[i])
                     {
                         case "gcRelationshipKey": Assert.Equal(42, row[i]); break;
-                        case "gcIsSource": Assert.IsType<bool>(row[i]); break;
+                        case "gcIsSource": Assert.Equal(!sourceSide, row[i]); break;
                         case "gcRelationship": Assert.Equal(sourceSide ? "Parent" : "Child", row[i]); break;
                         case "gcEffective": Assert.Equal(relationship.EffectiveDate, row[i]); break;
                         case "gcExpired": Assert.Equal(relationship.ExpireDate, row[i]); break;
