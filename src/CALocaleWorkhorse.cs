@@ -295,7 +295,7 @@ namespace Welririx.Core.Localization
             // sHeader starts at NullDefault.StringDefault and is passed by ref. Whatever the
             // loader leaves in it becomes the column header, unlike the literal headers of the
             // other columns.
-            Strings.LoadStringFromResourceFile(ref sHeader, "AddrAUFullApplet_AUGridAddressFieldDisplayText", "Welririx.Property");
+            Strings.LoadStringFromResourceFile(ref sHeader, "AddrCAFullApplet_CAGridAddressFieldDisplayText", "Welririx.Property");
             column.DisplayName = sHeader;
             // Bind here is a template of bracketed paths, all rooted at strBusObj. One cell
             // therefore shows number, pre direction, name, suffix, post direction, subdesignation,
@@ -378,7 +378,7 @@ namespace Welririx.Core.Localization
             column.ID = "PrimaryStreet";
 
             String sHeader = NullDefault.StringDefault;
-            Strings.LoadStringFromResourceFile(ref sHeader, "AddrAUFullApplet_AUGridAddressFieldDisplayText", "Welririx.Property");
+            Strings.LoadStringFromResourceFile(ref sHeader, "AddrCAFullApplet_CAGridAddressFieldDisplayText", "Welririx.Property");
             column.DisplayName = sHeader;
             // This layout binds FullStreetNumber instead of StreetNumber, and its sort list ends
             // with FULLSTNO instead of STNO. If either the bound field or the last sort key
