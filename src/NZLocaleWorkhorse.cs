@@ -25,12 +25,10 @@ namespace Welririx.Core.Localization
         /// </summary>
         public void InsertCompactAppletBlockIntersectionGridColumns(Grid grid, int index, string strMoniker, string strBusObj, string strZoom, string strZoomCol) 
         {
-          GridColumn column = null;
-
           // The hidden key column goes first so that every layout carries the address key at the
           // same offset from index. It is never shown but stays available to the zoom link and to
           // row lookups.
-          column = new GridColumn();
+          GridColumn column = new GridColumn();
           column.ID = "AddressKey";
           column.DisplayName = "AddressKey";
           column.Bind = strBusObj + ".AddressKey";
@@ -181,9 +179,7 @@ namespace Welririx.Core.Localization
         public void InsertCompactAppletCompactBlockIntersectionGridColumns(Grid grid, int index, string strMoniker, string strBusObj, string strZoom, string strZoomCol) 
         {
 
-          GridColumn column = null;
-
-          column = new GridColumn();
+          GridColumn column = new GridColumn();
           column.ID = "AddressKey";
           column.DisplayName = "AddressKey";
           column.Bind = strBusObj + ".AddressKey";
@@ -264,9 +260,7 @@ namespace Welririx.Core.Localization
         /// </summary>
         public void InsertCompactAppletCompactGridColumns(Grid grid, int index, string strMoniker, string strBusObj, string strZoom, string strZoomCol) 
         {
-          GridColumn column = null;
-
-          column = new GridColumn();
+          GridColumn column = new GridColumn();
           column.ID = "AddressKey";
           column.DisplayName = "AddressKey";
           column.Bind = strBusObj + ".AddressKey";
@@ -309,9 +303,7 @@ namespace Welririx.Core.Localization
         /// </summary>
         public void InsertCompactAppletDefaultGridColumns(Grid grid, int index, string strMoniker, string strBusObj, string strZoom, string strZoomCol) 
         {
-          GridColumn column = null;
-
-          column = new GridColumn();
+          GridColumn column = new GridColumn();
           column.ID = "AddressKey";
           column.DisplayName = "AddressKey";
           column.Bind = strBusObj + ".AddressKey";
@@ -418,9 +410,7 @@ namespace Welririx.Core.Localization
         /// </summary>
         public void InsertFullAppletBlockIntersectionGridColumns(Grid grid, int index, string strMoniker, string strBusObj, string strZoom, string strZoomCol) 
         {
-            GridColumn column = null;
-
-            column = new GridColumn();
+            GridColumn column = new GridColumn();
             column.ID = "AddressKey";
             column.DisplayName = "AddressKey";
             column.Bind = strBusObj + ".AddressKey";
@@ -578,9 +568,7 @@ namespace Welririx.Core.Localization
         /// </summary>
         public void InsertFullAppletCompactBlockIntersectionGridColumns(Grid grid, int index, string strMoniker, string strBusObj, string strZoom, string strZoomCol) 
         {
-          GridColumn column = null;
-
-          column = new GridColumn();
+          GridColumn column = new GridColumn();
           column.ID = "AddressKey";
           column.DisplayName = "AddressKey";
           column.Bind = strBusObj + ".AddressKey";
@@ -648,9 +636,7 @@ namespace Welririx.Core.Localization
         /// </summary>
         public void InsertFullAppletCompactGridColumns(Grid grid, int index, string strMoniker, string strBusObj, string strZoom, string strZoomCol) 
         {
-          GridColumn column = null;
-
-          column = new GridColumn();
+          GridColumn column = new GridColumn();
           column.ID = "AddressKey";
           column.DisplayName = "AddressKey";
           column.Bind = strBusObj + ".AddressKey";
@@ -693,9 +679,7 @@ namespace Welririx.Core.Localization
         public void InsertFullAppletDefaultGridColumns(Grid grid, int index, string strMoniker, string strBusObj, string strZoom, string strZoomCol) 
         {
 
-          GridColumn column = null;
-          
-          column = new GridColumn();
+          GridColumn column = new GridColumn();
           column.ID = "AddressKey";
           column.DisplayName = "AddressKey";
           column.Bind = strBusObj + ".AddressKey";
