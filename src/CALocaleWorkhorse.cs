@@ -1091,10 +1091,9 @@ namespace Welririx.Core.Localization
             // 23 column IDs inserted by InsertFullAppletBlockIntersectionGridColumns. The array
             // initializer runs on every call, so each caller gets a fresh array, and changing it
             // does not affect the next call.
-            string[] colIDs = {"gcRelationshipKey", "gcIsSource", "AddressKey","StNoSortAs", "addr1", "AddressStatus", "addr2", 
+            return new string[] {"gcRelationshipKey", "gcIsSource", "AddressKey","StNoSortAs", "addr1", "AddressStatus", "addr2", 
                         "addr3", "PrimaryStreet", "addr5", "addr6", "addr7", "addr8", "addr9", "addr10", "addr11", "addr12", "addr13", "addr14", "addr15", "addr16", "addr17", "addr18", 
                         "Version", "Current", "gcRelationship", "gcEffective", "gcExpired", "gcComments"};
-            return colIDs;
         }
 
         /// GetRelationshipDestinationColumnData
@@ -1111,7 +1110,7 @@ namespace Welririx.Core.Localization
             // GetAddressRelationshipColumnIDs. Streets 2 and 3 are read as pre direction, name,
             // suffix and post direction, the same order as addr11 to addr18. Slot 25 takes the
             // relationship code from DestinationRelationship.
-            object[] relColInstData = {
+            return new object[] {
                                       relationship.AddressRelationshipKey,
                                       true,
                                       address.AddressKey,
@@ -1142,7 +1141,6 @@ namespace Welririx.Core.Localization
                                       relationship.ExpireDate,
                                       relationship.Comments
                                   };
-            return relColInstData;
         }
 
         /// GetRelationshipSourceColumnData
@@ -1156,7 +1154,7 @@ namespace Welririx.Core.Localization
             // This is the same 29-slot layout as the destination row, field for field, except slot
             // 25, which reads SourceRelationship. The two arrays have to stay in step with each
             // other and with the ID list.
-            object[] relColInstData = {
+            return new object[] {
                                       relationship.AddressRelationshipKey,
                                       false,
                                       address.AddressKey,
@@ -1187,7 +1185,6 @@ namespace Welririx.Core.Localization
                                       relationship.ExpireDate,
                                       relationship.Comments
                                   };
-            return relColInstData;
         }
 
         /// GetUpdateRelationshipPageName

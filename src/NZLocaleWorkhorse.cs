@@ -809,7 +809,7 @@ namespace Welririx.Core.Localization
         /// </summary>
         string[] IAddressLocaleWorkhorse.GetAddressRelationshipColumnIDs() 
         {
-          string[] s = { 
+          return new string[] { 
                               "gcRelationshipKey", 
                               "gcIsSource",
                               "AddressKey",
@@ -834,7 +834,6 @@ namespace Welririx.Core.Localization
                               "gcExpired",
                               "gcComments"
                        };
-          return s;
         }
 
         /// <summary>
@@ -849,7 +848,7 @@ namespace Welririx.Core.Localization
 
           // The second value fills the gcIsSource column, and the relationship code near the end
           // comes from DestinationRelationship.
-          object[] s= {
+          return new object[] {
                                 relationship.AddressRelationshipKey,
                                 true,
                                 dest.AddressKey,
@@ -874,7 +873,6 @@ namespace Welririx.Core.Localization
                                 relationship.ExpireDate,
                                 relationship.Comments
                             };
-          return s;
         }
 
         /// <summary>
@@ -887,7 +885,7 @@ namespace Welririx.Core.Localization
           // Source is expected to be an INZAddress, read the same way as the destination address.
           INZAddress source = relationship.Source as INZAddress;
 
-          object[] s = {
+          return new object[] {
                                 relationship.AddressRelationshipKey,
                                 false,
                                 source.AddressKey,
@@ -912,7 +910,6 @@ namespace Welririx.Core.Localization
                                 relationship.ExpireDate,
                                 relationship.Comments
                        };
-          return s;
         }
 
         /// <summary>

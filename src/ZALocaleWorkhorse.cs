@@ -1031,7 +1031,7 @@ namespace Welririx.Core.Localization
         /// </summary>
         string[] IAddressLocaleWorkhorse.GetAddressRelationshipColumnIDs()
         {
-            string[] columnIDs = {
+            return new string[] {
                 "gcRelationshipKey",
                 "gcIsSource",
                 "AddressKey",
@@ -1063,7 +1063,6 @@ namespace Welririx.Core.Localization
                 "gcComments"
 
             };
-            return columnIDs;
         }
 
         object[] IAddressLocaleWorkhorse.GetRelationshipDestinationColumnData(IAddressRelationship relationship)
@@ -1075,7 +1074,7 @@ namespace Welririx.Core.Localization
             // Each value sits at the same index as its column ID in
             // GetAddressRelationshipColumnIDs, 29 entries in all; the second entry is true because
             // this row shows the destination side of the relationship.
-            object[] data = {
+            return new object[] {
                               relationship.AddressRelationshipKey,
                               true,
                               address.AddressKey,
@@ -1106,7 +1105,6 @@ namespace Welririx.Core.Localization
                               relationship.ExpireDate,
                               relationship.Comments
             };
-            return data;
         }
 
         object[] IAddressLocaleWorkhorse.GetRelationshipSourceColumnData(IAddressRelationship relationship)
@@ -1117,7 +1115,7 @@ namespace Welririx.Core.Localization
             // Same 29-entry layout as the destination data, but the second entry is false to mark
             // the source side, and the relationship code is taken from SourceRelationship instead
             // of DestinationRelationship.
-            object[] data = {
+            return new object[] {
                               relationship.AddressRelationshipKey,
                               false,
                               address.AddressKey,
@@ -1148,7 +1146,6 @@ namespace Welririx.Core.Localization
                               relationship.ExpireDate,
                               relationship.Comments
             };
-            return data;
         }
 
         string IAddressLocaleWorkhorse.GetUpdateRelationshipPageName()
