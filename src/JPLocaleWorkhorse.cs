@@ -118,11 +118,11 @@ namespace Welririx.Core.Localization
 
 			gridColumn = new GridColumn();
 			gridColumn.ID = "PrimaryStreet";
-			// msgText starts at the default and keeps it if the resource load does not assign it.
+			// displayName starts at the default and keeps it if the resource load does not assign it.
 			// In that case the header would show that default instead of a localized caption.
-			string msgText = NullDefault.StringDefault;
-			ServerApplication.Strings.LoadStringFromResourceFile( ref msgText, "AddrJPFullApplet_GridAddressFieldDisplayText", "Welririx.Property" );
-			gridColumn.DisplayName = msgText;
+			string displayName = NullDefault.StringDefault;
+			ServerApplication.Strings.LoadStringFromResourceFile( ref displayName, "AddrJPFullApplet_GridAddressFieldDisplayText", "Welririx.Property" );
+			gridColumn.DisplayName = displayName;
 			// The bind is a template of bracketed paths joined by spaces. For example, if
 			// strBusObj is "Addr", it starts "[Addr.PostalCode] [Addr.State.Code] [Addr.CityName]
 			// ...", and all six parts render together in one 200-wide cell.
@@ -157,9 +157,9 @@ namespace Welririx.Core.Localization
 
 			gridColumn = new GridColumn();
 			gridColumn.ID = "PrimaryStreet";
-			string msgText = NullDefault.StringDefault;
-			ServerApplication.Strings.LoadStringFromResourceFile( ref msgText, "AddrJPFullApplet_GridAddressFieldDisplayText", "Welririx.Property" );
-			gridColumn.DisplayName = msgText;
+			string displayName = NullDefault.StringDefault;
+			ServerApplication.Strings.LoadStringFromResourceFile( ref displayName, "AddrJPFullApplet_GridAddressFieldDisplayText", "Welririx.Property" );
+			gridColumn.DisplayName = displayName;
 			gridColumn.Bind = "[" + strBusObj + ".PostalCode] [" + strBusObj + ".State.Code] [" + strBusObj + ".CityName] [" +  strBusObj + ".SubArea] [" + strBusObj + ".SubArea_Building_Block] [" +  strBusObj + ".LastNameFirstNameTitle]";
 			gridColumn.Moniker = strMoniker;
 			gridColumn.Width = new Unit("200");
@@ -387,9 +387,9 @@ namespace Welririx.Core.Localization
 
 			gridColumn = new GridColumn();
 			gridColumn.ID = "PrimaryStreet";
-			string msgText = NullDefault.StringDefault;
-			ServerApplication.Strings.LoadStringFromResourceFile( ref msgText, "AddrJPFullApplet_GridAddressFieldDisplayText", "Welririx.Property" );
-			gridColumn.DisplayName = msgText;
+			string displayName = NullDefault.StringDefault;
+			ServerApplication.Strings.LoadStringFromResourceFile( ref displayName, "AddrJPFullApplet_GridAddressFieldDisplayText", "Welririx.Property" );
+			gridColumn.DisplayName = displayName;
 			gridColumn.Bind = "[" + strBusObj + ".PostalCode] [" + strBusObj + ".State.Code] [" + strBusObj + ".CityName] [" +  strBusObj + ".SubArea] [" + strBusObj + ".SubArea_Building_Block] [" +  strBusObj + ".LastNameFirstNameTitle]";
 			gridColumn.Moniker = strMoniker;
 			gridColumn.Width = new Unit("200");
@@ -420,9 +420,9 @@ namespace Welririx.Core.Localization
 
 			gridColumn = new GridColumn();
 			gridColumn.ID = "PrimaryStreet";
-			string msgText = NullDefault.StringDefault;
-			ServerApplication.Strings.LoadStringFromResourceFile( ref msgText, "AddrJPFullApplet_GridAddressFieldDisplayText", "Welririx.Property" );
-			gridColumn.DisplayName = msgText;
+			string displayName = NullDefault.StringDefault;
+			ServerApplication.Strings.LoadStringFromResourceFile( ref displayName, "AddrJPFullApplet_GridAddressFieldDisplayText", "Welririx.Property" );
+			gridColumn.DisplayName = displayName;
 			gridColumn.Bind = "[" + strBusObj + ".PostalCode] [" + strBusObj + ".State.Code] [" + strBusObj + ".CityName] [" +  strBusObj + ".SubArea] [" + strBusObj + ".SubArea_Building_Block] [" +  strBusObj + ".LastNameFirstNameTitle]";
 			gridColumn.Moniker = strMoniker;
 			gridColumn.Width = new Unit("200");
