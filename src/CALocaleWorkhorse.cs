@@ -1152,8 +1152,8 @@ namespace Welririx.Core.Localization
             // destination. Otherwise the as-cast gives null, or a Code read below throws.
             ICAAddress address = relationship.Source as ICAAddress;
             // This is the same 29-slot layout as the destination row, field for field, except slot
-            // 25, which reads SourceRelationship. The two arrays have to stay in step with each
-            // other and with the ID list.
+            // 1, which holds false, and slot 25, which reads SourceRelationship. The two arrays
+            // have to stay in step with each other and with the ID list.
             return new object[] {
                                       relationship.AddressRelationshipKey,
                                       false,

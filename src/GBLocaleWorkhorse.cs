@@ -18,7 +18,7 @@ namespace Welririx.Core.Localization
         /// Inserts the compact-applet block/intersection column set into grid, starting at index.
         /// The columns go in the order written, at consecutive positions. index is a by-value copy,
         /// so the caller's variable does not move past the new columns. Callers must compute any
-        /// later insert position themselves; here it is index + 13.
+        /// later insert position themselves; here it is index + 14.
         /// </summary>
         public void InsertCompactAppletBlockIntersectionGridColumns(Welririx.UI.Web.Controls.Grid grid, int index,
      string strMoniker, string strBusObj, string strZoom, string strZoomCol)
@@ -720,7 +720,7 @@ namespace Welririx.Core.Localization
         }
 
         /// <summary>
-        /// Full-applet default grid: one column per address part, 14 in all, ending with Allow
+        /// Full-applet default grid: one column per address part, 13 in all, ending with Allow
         /// Duplicate Services.
         /// </summary>
         public void InsertFullAppletDefaultGridColumns(Welririx.UI.Web.Controls.Grid grid, int index,
@@ -914,8 +914,9 @@ string strMoniker, string strBusObj, string strZoom, string strZoomCol)
 
         /// <summary>
         /// Builds a relationship-grid row from the source side, in the same positional layout as
-        /// the destination row. Only the address taken from the relationship and the relationship
-        /// code, SourceRelationship instead of DestinationRelationship, differ.
+        /// the destination row. Only the address taken from the relationship, the gcIsSource flag
+        /// (false here) and the relationship code, SourceRelationship instead of
+        /// DestinationRelationship, differ.
         /// </summary>
         object[] IAddressLocaleWorkhorse.GetRelationshipSourceColumnData(Welririx.Property.IAddressRelationship relationship)
         {

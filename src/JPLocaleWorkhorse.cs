@@ -570,7 +570,7 @@ namespace Welririx.Core.Localization
 			// here must have JP addresses at both ends.
 			IJPAddress address = relationship.Destination as IJPAddress;
 			// Positions 0 to 15 follow the ID list: the relationship key, the flag for gcIsSource,
-			// eight address values from AddressKey to IsCurrent, then the destination-side
+			// ten address values from AddressKey to IsCurrent, then the destination-side
 			// relationship code, the effective date, the expiry date and the comments.
 			return new object[]{
 				relationship.AddressRelationshipKey,
@@ -596,8 +596,9 @@ namespace Welririx.Core.Localization
 			// The same cast rule applies to the source end: a non-JP source address throws on the
 			// first member read.
 			IJPAddress address = relationship.Source as IJPAddress;
-			// This is the same 16-value layout as the destination row. Only position 12 differs,
-			// where the relationship code comes from SourceRelationship.
+			// This is the same 16-value layout as the destination row. Only position 1, false under
+			// gcIsSource, and position 12, where the relationship code comes from
+			// SourceRelationship, differ.
 			return new object[]{
 				relationship.AddressRelationshipKey,
                 false,

@@ -298,7 +298,7 @@ namespace Welririx.Core.Localization
         }
 
         /// <summary>
-        /// Inserts the default compact layout of twelve columns. It has no street 2 or 3 columns,
+        /// Inserts the default compact layout of eleven columns. It has no street 2 or 3 columns,
         /// and its street type and city columns are wider than in the block intersection layout.
         /// </summary>
         public void InsertCompactAppletDefaultGridColumns(Grid grid, int index, string strMoniker, string strBusObj, string strZoom, string strZoomCol) 
@@ -672,7 +672,7 @@ namespace Welririx.Core.Localization
         }
 
         /// <summary>
-        /// Inserts the full default layout of thirteen columns. It is the only layout that sets
+        /// Inserts the full default layout of twelve columns. It is the only layout that sets
         /// InternalColumnID on its columns and the only one that adds the Allow Duplicate Services
         /// column.
         /// </summary>
@@ -877,8 +877,8 @@ namespace Welririx.Core.Localization
 
         /// <summary>
         /// Builds the matching row for the source address, with the same 23 positions as the
-        /// destination row. Only the address read and the relationship code differ, the code coming
-        /// from SourceRelationship.
+        /// destination row. Only the address read, the gcIsSource flag (false here) and the
+        /// relationship code differ, the code coming from SourceRelationship.
         /// </summary>
         object[] IAddressLocaleWorkhorse.GetRelationshipSourceColumnData(IAddressRelationship relationship)
         {

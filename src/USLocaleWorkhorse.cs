@@ -17,7 +17,7 @@ namespace Welririx.Core.Localization
     /// Every Insert method places its columns one after another, starting at index, in the order
     /// written. Index is passed by value, so the caller's counter does not move forward. A caller
     /// that inserts more columns afterwards must add the number inserted here itself. This layout
-    /// inserts 20 columns.
+    /// inserts 21 columns.
     /// </summary>
     public void InsertCompactAppletBlockIntersectionGridColumns(Grid grid, int index, string strMoniker, string strBusObj, string strZoom, string strZoomCol)
     {
